@@ -1,0 +1,19 @@
+using UnityEngine;
+
+/// <summary>
+/// Only stores orderInLayer, and Start and Update do nothing.
+/// </summary>
+public class EnemyOrderManagement : MonoBehaviour {
+
+    public int orderInLayer;
+
+	// Use this for initialization
+	void Start () {
+
+    }
+	
+	// Update is called once per frame
+	void Update () {
+	        
+	}
+}
