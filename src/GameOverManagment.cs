@@ -89,7 +89,7 @@ public class GameOverManagment : MonoBehaviour
             if(GetComponent<PointsManager>().totalPoints > lastHighScore)
             {
                 highscoreText.text = "NEW HIGH SCORE!";
-                newHighScore = false;
+                newHighScore = true;
             } else
             {
                 highscoreText.text = "HIGH SCORE: " + PlayerPrefs.GetFloat("High Score", 0f);
