@@ -34,7 +34,6 @@ namespace EasySteamLeaderboard
     public class ESL_UploadResult
     {
         public ESL_ResultCode resultCode;
-        public int score;
     }
 
     public class EasySteamLeaderboards
@@ -57,7 +56,7 @@ namespace EasySteamLeaderboard
 
         public void UploadScoreToLeaderboard(string leaderboardId, int score, Action<ESL_UploadResult> callback)
         {
-            var result = new ESL_UploadResult { resultCode = ESL_ResultCode.LeaderboardNotFound, score = score };
+            var result = new ESL_UploadResult { resultCode = ESL_ResultCode.LeaderboardNotFound };
             if (userScores.ContainsKey(leaderboardId))
             {
                 userScores[leaderboardId] = score;

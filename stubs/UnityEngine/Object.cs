@@ -123,8 +123,6 @@ namespace UnityEngine
 
         public Transform transform => gameObject.transform;
 
-        public string tag => gameObject.tag;
-
         public override string name
         {
             get => gameObject.name;
