@@ -14,7 +14,9 @@ using UnityEngine.UI;
 /// </summary>
 public static class Program
 {
-    const float FrameTime = 1f / 60f;
+    // 1/64 s is held exactly by a float, so every timer in the scripts runs out on the frame
+    // that its seconds say (1/60 s drifts: 0.3 s and 3 s would end a frame apart from each other).
+    const float FrameTime = 1f / 64f;
 
     static readonly Dictionary<string, string> shownTexts = new Dictionary<string, string>();
     static int shownAchievements;

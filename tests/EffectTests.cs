@@ -49,7 +49,8 @@ public class EffectTests
         Play.Do("spawn EnemyExplosion 0 0");
         var explosion = Play.Find("EnemyExplosion(Clone)");
         float largest = 0f;
-        for (int frame = 0; frame < 120 && explosion != null; frame++)
+        // One frame a step, for up to two seconds.
+        for (float seconds = 0f; seconds < 2f && explosion != null; seconds += Time.deltaTime)
         {
             largest = System.Math.Max(largest, explosion.transform.localScale.x);
             Play.Do("wait 0.01");

@@ -128,19 +128,22 @@ public class LevelTests
     }
 
     [Fact]
-    public void ClearingALevelPaysTheTimeLeftAsABonusWhoseLabelClearsAfterThreeSeconds()
+    public void EachClearedLevelPaysTheTimeLeftAsABonusWhoseLabelClearsAfterThreeSeconds()
     {
         Play.Start();
-        Play.Do("wait 8", "kill", "wait 0.1");
+        for (int level = 2; level <= 3; level++)
+        {
+            int before = Play.Game<PointsManager>().totalPoints;
+            Play.Do("wait 8", "kill", "wait 0.1");
 
-        string label = Play.Text("TimeBonusLabel");
-        Assert.StartsWith("TIME BONUS: ", label);
-        Assert.Equal(int.Parse(label.Substring(12)), Play.Game<PointsManager>().totalPoints);
-        // Slow motion stretches the wave, so the label is still counting when its 3 s are up.
-        Play.Do("slow on", "wait 2.8");
-        Assert.Equal(label, Play.Text("TimeBonusLabel"));
-        Play.Do("wait 0.2");
-        Assert.Equal("", Play.Text("TimeBonusLabel"));
+            string label = Play.Text("TimeBonusLabel");
+            Assert.StartsWith("TIME BONUS: ", label);
+            Assert.Equal(before + int.Parse(label.Substring(12)), Play.Game<PointsManager>().totalPoints);
+            Play.Do("wait 2.8");
+            Assert.Equal(label, Play.Text("TimeBonusLabel"));
+            Play.Do("wait 0.2");
+            Assert.Equal("", Play.Text("TimeBonusLabel"));
+        }
     }
 
     [Fact]
