@@ -137,7 +137,8 @@ public static class GameScene
         spawnEnemy.explosionZoneSquare = Prefab("ExplosionZoneSquare", "ExplosionZone");
         spawnEnemy.explosionZoneCircle = Prefab("ExplosionZoneCircle", "ExplosionZone");
 
-        levelTimer.deathChaser = Prefab("DeathChaser", "Enemy");
+        // Untagged: no enemy to clear; LevelTimer finds it by name and a new level removes it.
+        levelTimer.deathChaser = Prefab("DeathChaser");
         levelTimer.deathChaser.AddComponent<EnemyDeathChaser>();
 
         powerUpManager.powerUp = Prefab("PowerUp", "PowerUp");

@@ -1,7 +1,7 @@
 using UnityEngine;
 
 /// <summary>
-/// Takes a life when the player touches an enemy or a level mine, unless the player is invincible.
+/// Takes a life when the player touches an enemy, a level mine or the death chaser, unless the player is invincible.
 /// </summary>
 public class KillPlayer : MonoBehaviour
 {
@@ -20,7 +20,7 @@ public class KillPlayer : MonoBehaviour
         // The spawn test object carries the Enemy tag but only probes a spawn spot.
         bool enemy = collision.gameObject.tag == "Enemy" && collision.gameObject.name != "SpawnTestObject(Clone)";
 
-        if ((enemy || collision.gameObject.tag == "LevelMine") && invincable == false)
+        if ((enemy || collision.gameObject.tag == "LevelMine" || collision.gameObject.name == "DeathChaser(Clone)") && invincable == false)
         {
             gameManager.GetComponent<LiveManager>().numberOfLives -= 1;
             gameManager.GetComponent<LiveManager>().playDeathSound = true;

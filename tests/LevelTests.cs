@@ -162,7 +162,7 @@ public class LevelTests
     }
 
     [Fact]
-    public void DeathChaserAppearsAtAnEdgeTenSecondsAfterTheLastWarpInAndChasesThePlayer()
+    public void DeathChaserAppearsAtAnEdgeChasesThePlayerCostsALifeAndANewLevelRemovesIt()
     {
         Play.Start();
         // The warp-ins end at about 3.75 s; the 10 s count waits for them.
@@ -175,6 +175,15 @@ public class LevelTests
         float distance = System.Math.Abs(chaser.position.x) + System.Math.Abs(chaser.position.y);
         Play.Do("wait 1");
         Assert.True(System.Math.Abs(chaser.position.x) + System.Math.Abs(chaser.position.y) < distance);
+
+        Play.Do("touch Player DeathChaser(Clone)", "wait 0.02");
+        Assert.Equal("LIVES: 4", Play.Text("LifeDisplay"));
+        // No enemy: the player's attacks leave it, and it does not hold the level.
+        Play.Do("kill");
+        Assert.NotNull(Play.Find("DeathChaser(Clone)"));
+        Play.Do("wait 0.1");
+        Assert.Equal("LEVEL 2", Play.Text("LevelDisplay"));
+        Assert.Null(Play.Find("DeathChaser(Clone)"));
     }
 
     [Fact]
