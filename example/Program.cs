@@ -85,11 +85,26 @@ public static class Program
                 }
                 return;
             case "show":
+                var sources = UnityEngine.Object.FindObjectsOfType(typeof(AudioSource)).Cast<AudioSource>().ToList();
                 foreach (Transform t in UnityEngine.Object.FindObjectsOfType(typeof(Transform)))
                 {
-                    Console.WriteLine($"{t.name} at ({t.position.x:0.##}, {t.position.y:0.##}) scale ({t.localScale.x:0.##}, {t.localScale.y:0.##})");
+                    string shown = $"{t.name} at ({t.position.x:0.##}, {t.position.y:0.##}) scale ({t.localScale.x:0.##}, {t.localScale.y:0.##})";
+                    var renderer = t.GetComponent<SpriteRenderer>();
+                    if (renderer != null)
+                    {
+                        shown += $", sprite {renderer.sprite.name} alpha {renderer.color.a:0.##}";
+                    }
+                    foreach (var source in sources.Where(s => s.gameObject == t.gameObject))
+                    {
+                        shown += $", {source.clip.name} volume {source.volume:0.##}";
+                    }
+                    Console.WriteLine(shown);
                 }
-                Console.WriteLine($"score {gameManager.GetComponent<PointsManager>().totalPoints}");
+                // MenuScene has no GameManager, and so no score.
+                if (gameManager != null)
+                {
+                    Console.WriteLine($"score {gameManager.GetComponent<PointsManager>().totalPoints}");
+                }
                 return;
             case "key":
                 Engine.PressKey(Enum.Parse<KeyCode>(words[1]));
