@@ -33,10 +33,11 @@ public class ExpandEnemyExplosion : MonoBehaviour {
 
         do {
 
-            // Spin speed is in degrees per second, drawn from -300 to 300.
+            // Spin speed is in degrees per second, drawn from -300 to 300 and redrawn while it is
+            // slower than 50 either way.
             rotateSpeed = Random.Range(MIN_ROTATE, MAX_ROTATE);
 
-        } while (rotateSpeed > 50f && rotateSpeed < -50f);
+        } while (rotateSpeed < 50f && rotateSpeed > -50f);
 
         gameManager = GameObject.FindGameObjectWithTag("GameManager");
 

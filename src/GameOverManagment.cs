@@ -314,7 +314,14 @@ public class GameOverManagment : MonoBehaviour
                 {
                     RFG_ESL_Singleton<EasySteamLeaderboards>.Instance.UploadScoreToLeaderboard("HIGH_SCORES", GetComponent<PointsManager>().totalPoints,  delegate (ESL_UploadResult result2)
                     {
-                        submittingText.text = "Score submitted!";
+                        if (result2.resultCode == ESL_ResultCode.Success)
+                        {
+                            submittingText.text = "Score submitted!";
+                        }
+                        else
+                        {
+                            submittingText.text = "Failed to submit. Error code: " + result2.resultCode;
+                        }
                         return;
                     });
                 } else

@@ -20,8 +20,6 @@ public class LiveManager : MonoBehaviour
     // Update is called once per frame
     void Update()
     {
-        lifeDisplay.text = "LIVES: " + numberOfLives.ToString();
-
         // Lives are clamped at 0 so the display never shows a negative count.
         if (numberOfLives <= 0)
         {
@@ -33,6 +31,8 @@ public class LiveManager : MonoBehaviour
             gameOver = true;
             gameOverDisplay.text = "CONGRATULATIONS!\nA WINNER IS MOO!";
         }
+
+        lifeDisplay.text = "LIVES: " + numberOfLives.ToString();
 
         // One-shot flag: it is cleared after passing the request to the audio manager, so the
         // sound is requested once per set.

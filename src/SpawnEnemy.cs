@@ -418,16 +418,16 @@ public class SpawnEnemy : MonoBehaviour {
                 && testSpawnYPos > -1.0f && testSpawnYPos < 1.0f
 
                 //Nearby Wormholes, also this is because it looks better
-                && testSpawnXPos > -11.25f && testSpawnXPos < -6.3f
+                || testSpawnXPos > -11.25f && testSpawnXPos < -6.3f
                 && testSpawnYPos > -2.4f && testSpawnYPos < 2.4f
 
-                && testSpawnXPos < 11.25f && testSpawnXPos > 6.3f
+                || testSpawnXPos < 11.25f && testSpawnXPos > 6.3f
                 && testSpawnYPos > -2.4f && testSpawnYPos < 2.4f
 
-                && testSpawnXPos < 2.4f && testSpawnXPos > -2.4f
+                || testSpawnXPos < 2.4f && testSpawnXPos > -2.4f
                 && testSpawnYPos > -6.6f && testSpawnYPos < -1.9f
 
-                && testSpawnXPos < 2.4f && testSpawnXPos > -2.4f
+                || testSpawnXPos < 2.4f && testSpawnXPos > -2.4f
                 && testSpawnYPos > 1.9f && testSpawnYPos < 6.6f);
 
             }
