@@ -66,7 +66,7 @@ public class DestroyPowerUpOnOverlap : MonoBehaviour {
 
         for (int i = 0; i < 8; i++) {
 
-            GameObject fab = Instantiate(debris, transform.position, Quaternion.identity) as GameObject;
+            GameObject fab = Instantiate(debris, transform.position, Quaternion.identity);
 
             if (i == 0) {
 

@@ -437,7 +437,7 @@ public class SpawnEnemy : MonoBehaviour {
 
             // The test object's own CheckSpawnSpot decides whether the point is actually free. The
             // coordinates only bias where it looks.
-            lastTestSpawn =(GameObject)Instantiate(testSpawn, new Vector2(testSpawnXPos, testSpawnYPos), Quaternion.identity);
+            lastTestSpawn = Instantiate(testSpawn, new Vector2(testSpawnXPos, testSpawnYPos), Quaternion.identity);
         }
     }
 
@@ -450,22 +450,22 @@ public class SpawnEnemy : MonoBehaviour {
     {
         if (startingDirection == LEFT_START)
         {
-            lastSpawnedEnemy = (GameObject)Instantiate(enemyToLoad, new Vector2(startingDirection, UnityEngine.Random.Range(-5f, 5f)), Quaternion.identity);
+            lastSpawnedEnemy = Instantiate(enemyToLoad, new Vector2(startingDirection, UnityEngine.Random.Range(-5f, 5f)), Quaternion.identity);
             lastSpawnedEnemy.GetComponent<MoveEnemyIntoArena>().movementDirection = "right";
         }
         else if (startingDirection == RIGHT_START)
         {
-            lastSpawnedEnemy = (GameObject)Instantiate(enemyToLoad, new Vector2(startingDirection, UnityEngine.Random.Range(-5f, 5f)), Quaternion.identity);
+            lastSpawnedEnemy = Instantiate(enemyToLoad, new Vector2(startingDirection, UnityEngine.Random.Range(-5f, 5f)), Quaternion.identity);
             lastSpawnedEnemy.GetComponent<MoveEnemyIntoArena>().movementDirection = "left";
         }
         else if (startingDirection == TOP_START)
         {
-            lastSpawnedEnemy = (GameObject)Instantiate(enemyToLoad, new Vector2(UnityEngine.Random.Range(-12f, 12f), TOP_START), Quaternion.identity);
+            lastSpawnedEnemy = Instantiate(enemyToLoad, new Vector2(UnityEngine.Random.Range(-12f, 12f), TOP_START), Quaternion.identity);
             lastSpawnedEnemy.GetComponent<MoveEnemyIntoArena>().movementDirection = "up";
         }
         else if (startingDirection == BOTTOM_START)
         {
-            lastSpawnedEnemy = (GameObject)Instantiate(enemyToLoad, new Vector2(UnityEngine.Random.Range(-12f, 12f), BOTTOM_START), Quaternion.identity);
+            lastSpawnedEnemy = Instantiate(enemyToLoad, new Vector2(UnityEngine.Random.Range(-12f, 12f), BOTTOM_START), Quaternion.identity);
             lastSpawnedEnemy.GetComponent<MoveEnemyIntoArena>().movementDirection = "down";
         }
         lastSpawnedEnemy.GetComponent<MoveEnemyIntoArena>().movingToPlayfield = true;
@@ -478,7 +478,7 @@ public class SpawnEnemy : MonoBehaviour {
     /// </summary>
     void WarpInEnemy(GameObject enemyToLoad)
     {
-        lastSpawnedEnemy = (GameObject)Instantiate(warpInEnemy, new Vector2(xPos, yPos), Quaternion.identity);
+        lastSpawnedEnemy = Instantiate(warpInEnemy, new Vector2(xPos, yPos), Quaternion.identity);
         lastSpawnedEnemy.GetComponent<WarpInEnemy>().enemyToLoad = enemyToLoad;
         readyForSpawn = false;
         enemiesSpawnedThisWave++;
@@ -512,7 +512,7 @@ public class SpawnEnemy : MonoBehaviour {
             // where it is.
             if (oneTestMine == null)
             {
-                oneTestMine = (GameObject)Instantiate(mineTestSpawn, new Vector2(mineTestSpawnXPos, mineTestSpawnYPos), Quaternion.identity);
+                oneTestMine = Instantiate(mineTestSpawn, new Vector2(mineTestSpawnXPos, mineTestSpawnYPos), Quaternion.identity);
             }
             if (oneTestMine.GetComponent<CheckSpawnSpot>().spawnIsClear == true)
             {
@@ -530,7 +530,7 @@ public class SpawnEnemy : MonoBehaviour {
 
             if (twoTestMine == null)
             {
-                twoTestMine = (GameObject)Instantiate(mineTestSpawn, new Vector2(mineTestSpawnXPos, mineTestSpawnYPos), Quaternion.identity);
+                twoTestMine = Instantiate(mineTestSpawn, new Vector2(mineTestSpawnXPos, mineTestSpawnYPos), Quaternion.identity);
             }
             if (twoTestMine.GetComponent<CheckSpawnSpot>().spawnIsClear == true)
             {
@@ -548,7 +548,7 @@ public class SpawnEnemy : MonoBehaviour {
 
             if (threeTestMine == null)
             {
-                threeTestMine = (GameObject)Instantiate(mineTestSpawn, new Vector2(mineTestSpawnXPos, mineTestSpawnYPos), Quaternion.identity);
+                threeTestMine = Instantiate(mineTestSpawn, new Vector2(mineTestSpawnXPos, mineTestSpawnYPos), Quaternion.identity);
             }
             if (threeTestMine.GetComponent<CheckSpawnSpot>().spawnIsClear == true)
             {
@@ -566,7 +566,7 @@ public class SpawnEnemy : MonoBehaviour {
 
             if (fourTestMine == null)
             {
-                fourTestMine = (GameObject)Instantiate(mineTestSpawn, new Vector2(mineTestSpawnXPos, mineTestSpawnYPos), Quaternion.identity);
+                fourTestMine = Instantiate(mineTestSpawn, new Vector2(mineTestSpawnXPos, mineTestSpawnYPos), Quaternion.identity);
             }
             if (fourTestMine.GetComponent<CheckSpawnSpot>().spawnIsClear == true)
             {
@@ -584,7 +584,7 @@ public class SpawnEnemy : MonoBehaviour {
 
             if (fiveTestMine == null)
             {
-                fiveTestMine = (GameObject)Instantiate(mineTestSpawn, new Vector2(mineTestSpawnXPos, mineTestSpawnYPos), Quaternion.identity);
+                fiveTestMine = Instantiate(mineTestSpawn, new Vector2(mineTestSpawnXPos, mineTestSpawnYPos), Quaternion.identity);
             }
             if (fiveTestMine.GetComponent<CheckSpawnSpot>().spawnIsClear == true)
             {
@@ -874,7 +874,7 @@ public class SpawnEnemy : MonoBehaviour {
             {
                 // The big bumper is placed on the first enemy's frame of level 5. It is removed by
                 // DestroyBumpers at the next layout change.
-                lastBumper = (GameObject)Instantiate(bigBumper, new Vector2(0.0f, 0.0f), Quaternion.identity);
+                lastBumper = Instantiate(bigBumper, new Vector2(0.0f, 0.0f), Quaternion.identity);
             }
 
 
@@ -1155,7 +1155,7 @@ public class SpawnEnemy : MonoBehaviour {
             // This runs every frame of level 10, so the explosion zone is destroyed and recreated
             // each frame. It is not limited to the first enemy like the bumper and mine setup.
             Destroy(GameObject.FindGameObjectWithTag("ExplosionZone"));
-            GameObject explosionZone = (GameObject)Instantiate(explosionZoneCircle, new Vector3(0.0f, 0.0f), Quaternion.identity);
+            GameObject explosionZone = Instantiate(explosionZoneCircle, new Vector3(0.0f, 0.0f), Quaternion.identity);
             if (readyForSpawn == true && enemiesSpawnedThisWave == 0)
             {
                 // Small bumpers from earlier levels are cleared before the four new ones are
@@ -1173,13 +1173,13 @@ public class SpawnEnemy : MonoBehaviour {
                 // first-enemy frame ensures the four bumpers are built exactly once per level.
                 if (readyForSpawn == true && enemiesSpawnedThisWave == 0)
                 {
-                    lastBumper = (GameObject)Instantiate(bumper, new Vector2(smallBumperX, 0.0f), Quaternion.identity);
+                    lastBumper = Instantiate(bumper, new Vector2(smallBumperX, 0.0f), Quaternion.identity);
                     lastBumper.transform.localScale = new Vector2(smallBumperSize, smallBumperSize);
-                    lastBumper = (GameObject)Instantiate(bumper, new Vector2(-smallBumperX, 0.0f), Quaternion.identity);
+                    lastBumper = Instantiate(bumper, new Vector2(-smallBumperX, 0.0f), Quaternion.identity);
                     lastBumper.transform.localScale = new Vector2(smallBumperSize, smallBumperSize);
-                    lastBumper = (GameObject)Instantiate(bumper, new Vector2(0.0f, smallBumperY), Quaternion.identity);
+                    lastBumper = Instantiate(bumper, new Vector2(0.0f, smallBumperY), Quaternion.identity);
                     lastBumper.transform.localScale = new Vector2(smallBumperSize, smallBumperSize);
-                    lastBumper = (GameObject)Instantiate(bumper, new Vector2(0.0f, -smallBumperY), Quaternion.identity);
+                    lastBumper = Instantiate(bumper, new Vector2(0.0f, -smallBumperY), Quaternion.identity);
                     lastBumper.transform.localScale = new Vector2(smallBumperSize, smallBumperSize);
                 }
             }
@@ -1458,7 +1458,7 @@ public class SpawnEnemy : MonoBehaviour {
             // The square explosion zone replaces whatever zone was active. Like level 10, it is
             // recreated every frame of this level.
             Destroy(GameObject.FindGameObjectWithTag("ExplosionZone"));
-            GameObject explosionZone = (GameObject)Instantiate(explosionZoneSquare, new Vector3(0.0f, 0.0f), Quaternion.identity);
+            GameObject explosionZone = Instantiate(explosionZoneSquare, new Vector3(0.0f, 0.0f), Quaternion.identity);
             if (readyForSpawn == true && enemiesSpawnedThisWave == 0)
             {
                 GameObject[] refreshBumper = GameObject.FindGameObjectsWithTag("Bumper");
@@ -1483,22 +1483,22 @@ public class SpawnEnemy : MonoBehaviour {
 
                 if (readyForSpawn == true && enemiesSpawnedThisWave == 0)
                 {
-                    lastWormhole = (GameObject)Instantiate(wormHole, new Vector2(-wormHoleX, 0.0f), Quaternion.identity);
+                    lastWormhole = Instantiate(wormHole, new Vector2(-wormHoleX, 0.0f), Quaternion.identity);
                     lastWormhole.GetComponent<WormHoleBehaviour>().movingWarp = true;
                     lastWormhole.GetComponent<WormHoleBehaviour>().movingUp = true;
                     lastWormhole.GetComponent<WormHoleBehaviour>().upTarget = wormVertTarget;
                     lastWormhole.GetComponent<WormHoleBehaviour>().downTarget = -wormVertTarget;
-                    lastWormhole = (GameObject)Instantiate(wormHole, new Vector2(wormHoleX, 0.0f), Quaternion.identity);
+                    lastWormhole = Instantiate(wormHole, new Vector2(wormHoleX, 0.0f), Quaternion.identity);
                     lastWormhole.GetComponent<WormHoleBehaviour>().movingWarp = true;
                     lastWormhole.GetComponent<WormHoleBehaviour>().movingDown = true;
                     lastWormhole.GetComponent<WormHoleBehaviour>().upTarget = wormVertTarget;
                     lastWormhole.GetComponent<WormHoleBehaviour>().downTarget = -wormVertTarget;
-                    lastWormhole = (GameObject)Instantiate(wormHole, new Vector2(0.0f, wormHoleY), Quaternion.identity);
+                    lastWormhole = Instantiate(wormHole, new Vector2(0.0f, wormHoleY), Quaternion.identity);
                     lastWormhole.GetComponent<WormHoleBehaviour>().movingWarp = true;
                     lastWormhole.GetComponent<WormHoleBehaviour>().movingRight = true;
                     lastWormhole.GetComponent<WormHoleBehaviour>().leftTarget = -wormHorzTarget;
                     lastWormhole.GetComponent<WormHoleBehaviour>().rightTarget = wormHorzTarget;
-                    lastWormhole = (GameObject)Instantiate(wormHole, new Vector2(0.0f, -wormHoleY), Quaternion.identity);
+                    lastWormhole = Instantiate(wormHole, new Vector2(0.0f, -wormHoleY), Quaternion.identity);
                     lastWormhole.GetComponent<WormHoleBehaviour>().movingWarp = true;
                     lastWormhole.GetComponent<WormHoleBehaviour>().movingLeft = true;
                     lastWormhole.GetComponent<WormHoleBehaviour>().leftTarget = -wormHorzTarget;
@@ -1781,7 +1781,7 @@ public class SpawnEnemy : MonoBehaviour {
             //Introduce Big Bumper1
             if (readyForSpawn == true && enemiesSpawnedThisWave == 0)
             {
-                lastBumper = (GameObject)Instantiate(bigBumper, new Vector2(0.0f, 0.0f), Quaternion.identity);
+                lastBumper = Instantiate(bigBumper, new Vector2(0.0f, 0.0f), Quaternion.identity);
             }
 
             if (readyForSpawn == true && enemiesSpawnedThisWave == 0)
@@ -1807,22 +1807,22 @@ public class SpawnEnemy : MonoBehaviour {
             }
             if (readyForSpawn == true && enemiesSpawnedThisWave == 0)
             {
-                lastWormhole = (GameObject)Instantiate(wormHole, new Vector2(-wormHoleX, 0.0f), Quaternion.identity);
+                lastWormhole = Instantiate(wormHole, new Vector2(-wormHoleX, 0.0f), Quaternion.identity);
                 lastWormhole.GetComponent<WormHoleBehaviour>().movingWarp = true;
                 lastWormhole.GetComponent<WormHoleBehaviour>().movingUp = true;
                 lastWormhole.GetComponent<WormHoleBehaviour>().upTarget = wormVertTarget;
                 lastWormhole.GetComponent<WormHoleBehaviour>().downTarget = -wormVertTarget;
-                lastWormhole = (GameObject)Instantiate(wormHole, new Vector2(wormHoleX, 0.0f), Quaternion.identity);
+                lastWormhole = Instantiate(wormHole, new Vector2(wormHoleX, 0.0f), Quaternion.identity);
                 lastWormhole.GetComponent<WormHoleBehaviour>().movingWarp = true;
                 lastWormhole.GetComponent<WormHoleBehaviour>().movingDown = true;
                 lastWormhole.GetComponent<WormHoleBehaviour>().upTarget = wormVertTarget;
                 lastWormhole.GetComponent<WormHoleBehaviour>().downTarget = -wormVertTarget;
-                lastWormhole = (GameObject)Instantiate(wormHole, new Vector2(0.0f, wormHoleY), Quaternion.identity);
+                lastWormhole = Instantiate(wormHole, new Vector2(0.0f, wormHoleY), Quaternion.identity);
                 lastWormhole.GetComponent<WormHoleBehaviour>().movingWarp = true;
                 lastWormhole.GetComponent<WormHoleBehaviour>().movingRight = true;
                 lastWormhole.GetComponent<WormHoleBehaviour>().leftTarget = -wormHorzTarget;
                 lastWormhole.GetComponent<WormHoleBehaviour>().rightTarget = wormHorzTarget;
-                lastWormhole = (GameObject)Instantiate(wormHole, new Vector2(0.0f, -wormHoleY), Quaternion.identity);
+                lastWormhole = Instantiate(wormHole, new Vector2(0.0f, -wormHoleY), Quaternion.identity);
                 lastWormhole.GetComponent<WormHoleBehaviour>().movingWarp = true;
                 lastWormhole.GetComponent<WormHoleBehaviour>().movingLeft = true;
                 lastWormhole.GetComponent<WormHoleBehaviour>().leftTarget = -wormHorzTarget;
@@ -2095,13 +2095,13 @@ public class SpawnEnemy : MonoBehaviour {
 
                 if (readyForSpawn == true && enemiesSpawnedThisWave == 0)
                 {
-                    lastBumper = (GameObject)Instantiate(bumper, new Vector2(smallBumperX, 0.0f), Quaternion.identity);
+                    lastBumper = Instantiate(bumper, new Vector2(smallBumperX, 0.0f), Quaternion.identity);
                     lastBumper.transform.localScale = new Vector2(smallBumperSize, smallBumperSize);
-                    lastBumper = (GameObject)Instantiate(bumper, new Vector2(-smallBumperX, 0.0f), Quaternion.identity);
+                    lastBumper = Instantiate(bumper, new Vector2(-smallBumperX, 0.0f), Quaternion.identity);
                     lastBumper.transform.localScale = new Vector2(smallBumperSize, smallBumperSize);
-                    lastBumper = (GameObject)Instantiate(bumper, new Vector2(0.0f, smallBumperY), Quaternion.identity);
+                    lastBumper = Instantiate(bumper, new Vector2(0.0f, smallBumperY), Quaternion.identity);
                     lastBumper.transform.localScale = new Vector2(smallBumperSize, smallBumperSize);
-                    lastBumper = (GameObject)Instantiate(bumper, new Vector2(0.0f, -smallBumperY), Quaternion.identity);
+                    lastBumper = Instantiate(bumper, new Vector2(0.0f, -smallBumperY), Quaternion.identity);
                     lastBumper.transform.localScale = new Vector2(smallBumperSize, smallBumperSize);
                 }
 
@@ -2116,7 +2116,7 @@ public class SpawnEnemy : MonoBehaviour {
                 }
 
                 Destroy(GameObject.FindGameObjectWithTag("ExplosionZone"));
-                GameObject explosionZone = (GameObject)Instantiate(explosionZoneCircle, new Vector3(0.0f, 0.0f), Quaternion.identity);
+                GameObject explosionZone = Instantiate(explosionZoneCircle, new Vector3(0.0f, 0.0f), Quaternion.identity);
 
                 //Destroy Wormholes, Create Wormholes on the LEFT and RIGHT
                 GameObject[] refreshWormhole = GameObject.FindGameObjectsWithTag("Wormhole");
@@ -2127,12 +2127,12 @@ public class SpawnEnemy : MonoBehaviour {
                         Destroy(refreshWormhole[i].gameObject);
                     }
                 }
-                lastWormhole= (GameObject)Instantiate(wormHole, new Vector2(-wormHoleX, 0.0f), Quaternion.identity);
+                lastWormhole= Instantiate(wormHole, new Vector2(-wormHoleX, 0.0f), Quaternion.identity);
                 lastWormhole.GetComponent<WormHoleBehaviour>().movingWarp = true;
                 lastWormhole.GetComponent<WormHoleBehaviour>().movingUp = true;
                 lastWormhole.GetComponent<WormHoleBehaviour>().upTarget = wormVertTarget;
                 lastWormhole.GetComponent<WormHoleBehaviour>().downTarget = -wormVertTarget;
-                lastWormhole = (GameObject)Instantiate(wormHole, new Vector2(wormHoleX, 0.0f), Quaternion.identity);
+                lastWormhole = Instantiate(wormHole, new Vector2(wormHoleX, 0.0f), Quaternion.identity);
                 lastWormhole.GetComponent<WormHoleBehaviour>().movingWarp = true;
                 lastWormhole.GetComponent<WormHoleBehaviour>().movingDown = true;
                 lastWormhole.GetComponent<WormHoleBehaviour>().upTarget = wormVertTarget;
@@ -2399,7 +2399,7 @@ public class SpawnEnemy : MonoBehaviour {
             }
 
             Destroy(GameObject.FindGameObjectWithTag("ExplosionZone"));
-            GameObject explosionZone = (GameObject)Instantiate(explosionZoneSquare, new Vector3(0.0f, 0.0f), Quaternion.identity);
+            GameObject explosionZone = Instantiate(explosionZoneSquare, new Vector3(0.0f, 0.0f), Quaternion.identity);
             if (readyForSpawn == true && enemiesSpawnedThisWave == 0)
             {
                 GameObject[] refreshBumper = GameObject.FindGameObjectsWithTag("Bumper");
@@ -2687,7 +2687,7 @@ public class SpawnEnemy : MonoBehaviour {
             //Introduce Big Bumper1
             if (readyForSpawn == true && enemiesSpawnedThisWave == 0)
             {
-                lastBumper = (GameObject)Instantiate(bigBumper, new Vector2(0.0f, 0.0f), Quaternion.identity);
+                lastBumper = Instantiate(bigBumper, new Vector2(0.0f, 0.0f), Quaternion.identity);
             }
 
             if (readyForSpawn == true && enemiesSpawnedThisWave == 0)
@@ -2961,7 +2961,7 @@ public class SpawnEnemy : MonoBehaviour {
             }
 
             Destroy(GameObject.FindGameObjectWithTag("ExplosionZone"));
-            GameObject explosionZone = (GameObject)Instantiate(explosionZoneCircle, new Vector3(0.0f, 0.0f), Quaternion.identity);
+            GameObject explosionZone = Instantiate(explosionZoneCircle, new Vector3(0.0f, 0.0f), Quaternion.identity);
             if (readyForSpawn == true && enemiesSpawnedThisWave == 0)
             {
                 GameObject[] refreshBumper = GameObject.FindGameObjectsWithTag("Bumper");
@@ -2975,13 +2975,13 @@ public class SpawnEnemy : MonoBehaviour {
 
                 if (readyForSpawn == true && enemiesSpawnedThisWave == 0)
                 {
-                    lastBumper = (GameObject)Instantiate(bumper, new Vector2(smallBumperX, 0.0f), Quaternion.identity);
+                    lastBumper = Instantiate(bumper, new Vector2(smallBumperX, 0.0f), Quaternion.identity);
                     lastBumper.transform.localScale = new Vector2(smallBumperSize, smallBumperSize);
-                    lastBumper = (GameObject)Instantiate(bumper, new Vector2(-smallBumperX, 0.0f), Quaternion.identity);
+                    lastBumper = Instantiate(bumper, new Vector2(-smallBumperX, 0.0f), Quaternion.identity);
                     lastBumper.transform.localScale = new Vector2(smallBumperSize, smallBumperSize);
-                    lastBumper = (GameObject)Instantiate(bumper, new Vector2(0.0f, smallBumperY), Quaternion.identity);
+                    lastBumper = Instantiate(bumper, new Vector2(0.0f, smallBumperY), Quaternion.identity);
                     lastBumper.transform.localScale = new Vector2(smallBumperSize, smallBumperSize);
-                    lastBumper = (GameObject)Instantiate(bumper, new Vector2(0.0f, -smallBumperY), Quaternion.identity);
+                    lastBumper = Instantiate(bumper, new Vector2(0.0f, -smallBumperY), Quaternion.identity);
                     lastBumper.transform.localScale = new Vector2(smallBumperSize, smallBumperSize);
                 }
 
@@ -4124,7 +4124,7 @@ public class SpawnEnemy : MonoBehaviour {
         {
             enemyToDrop = enemyWanderThenChase;
         }
-        lastSpawnedEnemy = (GameObject)Instantiate(enemyToDrop, new Vector2(testSpawnX, testSpawnY), Quaternion.identity);
+        lastSpawnedEnemy = Instantiate(enemyToDrop, new Vector2(testSpawnX, testSpawnY), Quaternion.identity);
         Vector3 position;
         position = lastSpawnedEnemy.transform.position;
         // The edge is detected by exact float equality with the constants assigned above. That
