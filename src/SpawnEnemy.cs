@@ -1155,7 +1155,7 @@ public class SpawnEnemy : MonoBehaviour {
             // This runs every frame of level 10, so the explosion zone is destroyed and recreated
             // each frame. It is not limited to the first enemy like the bumper and mine setup.
             Destroy(GameObject.FindGameObjectWithTag("ExplosionZone"));
-            GameObject explosionZone = Instantiate(explosionZoneCircle, new Vector3(0.0f, 0.0f), Quaternion.identity);
+            Instantiate(explosionZoneCircle, new Vector3(0.0f, 0.0f), Quaternion.identity);
             if (readyForSpawn == true && enemiesSpawnedThisWave == 0)
             {
                 // Small bumpers from earlier levels are cleared before the four new ones are
@@ -1458,7 +1458,7 @@ public class SpawnEnemy : MonoBehaviour {
             // The square explosion zone replaces whatever zone was active. Like level 10, it is
             // recreated every frame of this level.
             Destroy(GameObject.FindGameObjectWithTag("ExplosionZone"));
-            GameObject explosionZone = Instantiate(explosionZoneSquare, new Vector3(0.0f, 0.0f), Quaternion.identity);
+            Instantiate(explosionZoneSquare, new Vector3(0.0f, 0.0f), Quaternion.identity);
             if (readyForSpawn == true && enemiesSpawnedThisWave == 0)
             {
                 GameObject[] refreshBumper = GameObject.FindGameObjectsWithTag("Bumper");
@@ -2116,7 +2116,7 @@ public class SpawnEnemy : MonoBehaviour {
                 }
 
                 Destroy(GameObject.FindGameObjectWithTag("ExplosionZone"));
-                GameObject explosionZone = Instantiate(explosionZoneCircle, new Vector3(0.0f, 0.0f), Quaternion.identity);
+                Instantiate(explosionZoneCircle, new Vector3(0.0f, 0.0f), Quaternion.identity);
 
                 //Destroy Wormholes, Create Wormholes on the LEFT and RIGHT
                 GameObject[] refreshWormhole = GameObject.FindGameObjectsWithTag("Wormhole");
@@ -2399,7 +2399,7 @@ public class SpawnEnemy : MonoBehaviour {
             }
 
             Destroy(GameObject.FindGameObjectWithTag("ExplosionZone"));
-            GameObject explosionZone = Instantiate(explosionZoneSquare, new Vector3(0.0f, 0.0f), Quaternion.identity);
+            Instantiate(explosionZoneSquare, new Vector3(0.0f, 0.0f), Quaternion.identity);
             if (readyForSpawn == true && enemiesSpawnedThisWave == 0)
             {
                 GameObject[] refreshBumper = GameObject.FindGameObjectsWithTag("Bumper");
@@ -2961,7 +2961,7 @@ public class SpawnEnemy : MonoBehaviour {
             }
 
             Destroy(GameObject.FindGameObjectWithTag("ExplosionZone"));
-            GameObject explosionZone = Instantiate(explosionZoneCircle, new Vector3(0.0f, 0.0f), Quaternion.identity);
+            Instantiate(explosionZoneCircle, new Vector3(0.0f, 0.0f), Quaternion.identity);
             if (readyForSpawn == true && enemiesSpawnedThisWave == 0)
             {
                 GameObject[] refreshBumper = GameObject.FindGameObjectsWithTag("Bumper");
@@ -3863,8 +3863,7 @@ public class SpawnEnemy : MonoBehaviour {
         {
             if (GetComponent<LevelTimer>().levelTimer <= 0)
             {
-                PointsManager score = GetComponent<PointsManager>();
-                score.totalPoints += 0;
+                GetComponent<PointsManager>().totalPoints += 0;
                 timeBonusLabel.text = "NO TIME BONUS";
             }
             else if (GetComponent<LevelTimer>().levelTimer <= 5.0f)
