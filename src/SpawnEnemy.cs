@@ -105,12 +105,12 @@ public class SpawnEnemy : MonoBehaviour {
 
     private GameObject audioManager;
 
-    private const int BUMPER_LEVEL_A1 = 5;
-    private const int BUMPER_LEVEL_B1 = 9;
-    private const int BUMPER_LEVEL_B2 = 19;
-    private const int BUMPER_LEVEL_C1 = 24;
-    private const int BUMPER_LEVEL_C2 = 34;
-    private const int BUMPER_LEVEL_D1 = 39;
+    private const int BIG_BUMPER_START_1 = 5;
+    private const int BIG_BUMPER_END_1 = 9;
+    private const int NO_OBSTACLE_END_2 = 19;
+    private const int BIG_BUMPER_END_2 = 24;
+    private const int NO_OBSTACLE_END_3 = 34;
+    private const int BIG_BUMPER_END_3 = 39;
 
 
     //For Warping In MINES
@@ -220,7 +220,7 @@ public class SpawnEnemy : MonoBehaviour {
 
             // Levels 5–9, 20–24 and 35–39 have the big bumper at the origin, so the player starts
             // below it at y = -5.25 instead of on it.
-            if (GetComponent<SpawnEnemy>().levelNumber >= 5 && GetComponent<SpawnEnemy>().levelNumber <= 9 || GetComponent<SpawnEnemy>().levelNumber >= 20 && GetComponent<SpawnEnemy>().levelNumber <= BUMPER_LEVEL_C1 || GetComponent<SpawnEnemy>().levelNumber >= 35 && GetComponent<SpawnEnemy>().levelNumber <= BUMPER_LEVEL_D1)
+            if (GetComponent<SpawnEnemy>().levelNumber >= BIG_BUMPER_START_1 && GetComponent<SpawnEnemy>().levelNumber <= BIG_BUMPER_END_1 || GetComponent<SpawnEnemy>().levelNumber >= 20 && GetComponent<SpawnEnemy>().levelNumber <= BIG_BUMPER_END_2 || GetComponent<SpawnEnemy>().levelNumber >= 35 && GetComponent<SpawnEnemy>().levelNumber <= BIG_BUMPER_END_3)
             {//For Levels with Big Bumpers or Wormholes
 
                 if (player != null)
@@ -384,8 +384,8 @@ public class SpawnEnemy : MonoBehaviour {
 
             #region Setting Up Loop Boundaries at Different Levels
 
-            if (GetComponent<SpawnEnemy>().levelNumber <= 4 || (GetComponent<SpawnEnemy>().levelNumber >= 15 && GetComponent<SpawnEnemy>().levelNumber <= BUMPER_LEVEL_B2) ||
-            (GetComponent<SpawnEnemy>().levelNumber >= 30 && GetComponent<SpawnEnemy>().levelNumber <= BUMPER_LEVEL_C2) || (GetComponent<SpawnEnemy>().levelNumber >= 45 && GetComponent<SpawnEnemy>().levelNumber <= 50))
+            if (GetComponent<SpawnEnemy>().levelNumber <= 4 || (GetComponent<SpawnEnemy>().levelNumber >= 15 && GetComponent<SpawnEnemy>().levelNumber <= NO_OBSTACLE_END_2) ||
+            (GetComponent<SpawnEnemy>().levelNumber >= 30 && GetComponent<SpawnEnemy>().levelNumber <= NO_OBSTACLE_END_3) || (GetComponent<SpawnEnemy>().levelNumber >= 45 && GetComponent<SpawnEnemy>().levelNumber <= 50))
             {//Levels with NO obstacles - spawn at far corners
                 do
                 {
@@ -394,8 +394,8 @@ public class SpawnEnemy : MonoBehaviour {
                 }while(testSpawnXPos > -1.0f && testSpawnXPos < 1.0f && testSpawnYPos > -1.0f && testSpawnYPos <1.0f);
 
             }
-            else if (GetComponent<SpawnEnemy>().levelNumber >= 5 && GetComponent<SpawnEnemy>().levelNumber <= 9 || (GetComponent<SpawnEnemy>().levelNumber >= 20 && GetComponent<SpawnEnemy>().levelNumber <= BUMPER_LEVEL_C1) ||
-                (GetComponent<SpawnEnemy>().levelNumber >= 35 && GetComponent<SpawnEnemy>().levelNumber <= BUMPER_LEVEL_D1))
+            else if (GetComponent<SpawnEnemy>().levelNumber >= BIG_BUMPER_START_1 && GetComponent<SpawnEnemy>().levelNumber <= BIG_BUMPER_END_1 || (GetComponent<SpawnEnemy>().levelNumber >= 20 && GetComponent<SpawnEnemy>().levelNumber <= BIG_BUMPER_END_2) ||
+                (GetComponent<SpawnEnemy>().levelNumber >= 35 && GetComponent<SpawnEnemy>().levelNumber <= BIG_BUMPER_END_3))
             {//Levels with the BIG Bumper - spawn at far corners
                 do
                 {
