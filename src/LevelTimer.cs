@@ -19,7 +19,7 @@ public class LevelTimer : MonoBehaviour
     /// </summary>
     private const float MAX_TIMER = 10f;
 
-    public float levelTimer = 120f;
+    public float levelTimer = MAX_LEVEL_TIMER;
     public bool resetLevelTimer;
 
     public bool resetDeathChaserTimer;

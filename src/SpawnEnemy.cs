@@ -216,7 +216,7 @@ public class SpawnEnemy : MonoBehaviour {
             FlashForLevelChange();
             // The timer is reset after the first flash step, so the full 0.5 s hold always follows
             // even if a previous flash was still fading.
-            flashTimer = 0.5f;
+            flashTimer = MAX_FLASH_TIMER;
 
             // Levels 5–9, 20–24 and 35–39 have the big bumper at the origin, so the player starts
             // below it at y = -5.25 instead of on it.
