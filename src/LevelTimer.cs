@@ -27,8 +27,8 @@ public class LevelTimer : MonoBehaviour
 
     private float LeftxSpawnPos = -19.5f;
     private float RightxSpawnPos = 19.5f;
-    private float TopYSpawnPos = -11.5f;
-    private float BottomYSpawnPos = 11.5f;
+    private float BottomYSpawnPos = -11.5f;
+    private float TopYSpawnPos = 11.5f;
 
     // Start is called before the first frame update
     void Start()
@@ -129,10 +129,10 @@ public class LevelTimer : MonoBehaviour
             int topBottom = Random.Range(1, 3);
             if (topBottom == 1)
             {
-                yPos = TopYSpawnPos;
+                yPos = BottomYSpawnPos;
             } else
             {
-                yPos = BottomYSpawnPos;
+                yPos = TopYSpawnPos;
             }
             xPos = Random.Range(0.09f, 12.8f);
         }

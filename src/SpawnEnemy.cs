@@ -84,12 +84,12 @@ public class SpawnEnemy : MonoBehaviour {
     private float smallBumperY = 4.25f;
     private float LeftxSpawnPos = -0.01f;
     private float RightxSpawnPos = 1.01f;
-    private float TopYSpawnPos = -0.01f;
-    private float BottomYSpawnPos = 1.01f;
+    private float BottomYSpawnPos = -0.01f;
+    private float TopYSpawnPos = 1.01f;
     private const float LEFT_START = -13.0f;
     private const float RIGHT_START = 13.0f;
-    private const float TOP_START = -6.0f;
-    private const float BOTTOM_START = 6.0f;
+    private const float BOTTOM_START = -6.0f;
+    private const float TOP_START = 6.0f;
     public float xPos;
     public float yPos;
     public float testSpawnXPos;
@@ -458,14 +458,14 @@ public class SpawnEnemy : MonoBehaviour {
             lastSpawnedEnemy = Instantiate(enemyToLoad, new Vector2(startingDirection, UnityEngine.Random.Range(-5f, 5f)), Quaternion.identity);
             lastSpawnedEnemy.GetComponent<MoveEnemyIntoArena>().movementDirection = "left";
         }
-        else if (startingDirection == TOP_START)
-        {
-            lastSpawnedEnemy = Instantiate(enemyToLoad, new Vector2(UnityEngine.Random.Range(-12f, 12f), TOP_START), Quaternion.identity);
-            lastSpawnedEnemy.GetComponent<MoveEnemyIntoArena>().movementDirection = "up";
-        }
         else if (startingDirection == BOTTOM_START)
         {
             lastSpawnedEnemy = Instantiate(enemyToLoad, new Vector2(UnityEngine.Random.Range(-12f, 12f), BOTTOM_START), Quaternion.identity);
+            lastSpawnedEnemy.GetComponent<MoveEnemyIntoArena>().movementDirection = "up";
+        }
+        else if (startingDirection == TOP_START)
+        {
+            lastSpawnedEnemy = Instantiate(enemyToLoad, new Vector2(UnityEngine.Random.Range(-12f, 12f), TOP_START), Quaternion.identity);
             lastSpawnedEnemy.GetComponent<MoveEnemyIntoArena>().movementDirection = "down";
         }
         lastSpawnedEnemy.GetComponent<MoveEnemyIntoArena>().movingToPlayfield = true;
@@ -4053,11 +4053,11 @@ public class SpawnEnemy : MonoBehaviour {
             int TopOrBottom = Random.Range(1, 3);
             if (TopOrBottom == 1)
             {
-                testSpawnY = TopYSpawnPos;
+                testSpawnY = BottomYSpawnPos;
             }
             else
             {
-                testSpawnY = BottomYSpawnPos;
+                testSpawnY = TopYSpawnPos;
             }
             testSpawnX = Random.Range(0.09f, 0.9f);
         }
@@ -4150,7 +4150,7 @@ public class SpawnEnemy : MonoBehaviour {
                 lastSpawnedEnemy.GetComponent<EnemyPatroller>().movementDirection = "left";
             }
         }
-        else if (testSpawnY == TopYSpawnPos)
+        else if (testSpawnY == BottomYSpawnPos)
         {
             position = Camera.main.ViewportToWorldPoint(new Vector3(testSpawnX, testSpawnY, 0));
             position.z = -1;
@@ -4160,7 +4160,7 @@ public class SpawnEnemy : MonoBehaviour {
                 lastSpawnedEnemy.GetComponent<EnemyPatroller>().movementDirection = "up";
             }
         }
-        else if (testSpawnY == BottomYSpawnPos)
+        else if (testSpawnY == TopYSpawnPos)
         {
             position = Camera.main.ViewportToWorldPoint(new Vector3(testSpawnX, testSpawnY, 0));
             position.z = -1;
