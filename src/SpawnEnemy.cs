@@ -882,12 +882,12 @@ public class SpawnEnemy : MonoBehaviour {
             {
                 // Old mines are cleared on the first enemy of the level before new ones are warped
                 // in. Clones are matched by name, so mines placed in the scene itself are left.
-                GameObject[] fourMines = GameObject.FindGameObjectsWithTag("LevelMine");
-                for (int i = 0; i < fourMines.Length; i++)
+                GameObject[] levelMines = GameObject.FindGameObjectsWithTag("LevelMine");
+                for (int i = 0; i < levelMines.Length; i++)
                 {
-                    if (fourMines[i].gameObject.name == "LevelMine(Clone)")
+                    if (levelMines[i].gameObject.name == "LevelMine(Clone)")
                     {
-                        Destroy(fourMines[i].gameObject);
+                        Destroy(levelMines[i].gameObject);
                     }
                     // The count is reset only if at least one LevelMine-tagged object exists. With
                     // none, mineCount keeps its previous value.
@@ -1190,12 +1190,12 @@ public class SpawnEnemy : MonoBehaviour {
 
             if (readyForSpawn == true && enemiesSpawnedThisWave == 0)
             {
-                GameObject[] fourMines = GameObject.FindGameObjectsWithTag("LevelMine");
-                for (int i = 0; i < fourMines.Length; i++)
+                GameObject[] levelMines = GameObject.FindGameObjectsWithTag("LevelMine");
+                for (int i = 0; i < levelMines.Length; i++)
                 {
-                    if (fourMines[i].gameObject.name == "LevelMine(Clone)")
+                    if (levelMines[i].gameObject.name == "LevelMine(Clone)")
                     {
-                        Destroy(fourMines[i].gameObject);
+                        Destroy(levelMines[i].gameObject);
                     }
                     mineCount = 0;
                 }
@@ -1510,12 +1510,12 @@ public class SpawnEnemy : MonoBehaviour {
 
             if (readyForSpawn == true && enemiesSpawnedThisWave == 0)
             {
-                GameObject[] fourMines = GameObject.FindGameObjectsWithTag("LevelMine");
-                for (int i = 0; i < fourMines.Length; i++)
+                GameObject[] levelMines = GameObject.FindGameObjectsWithTag("LevelMine");
+                for (int i = 0; i < levelMines.Length; i++)
                 {
-                    if (fourMines[i].gameObject.name == "LevelMine(Clone)")
+                    if (levelMines[i].gameObject.name == "LevelMine(Clone)")
                     {
-                        Destroy(fourMines[i].gameObject);
+                        Destroy(levelMines[i].gameObject);
                     }
                     mineCount = 0;
                 }
@@ -1786,12 +1786,12 @@ public class SpawnEnemy : MonoBehaviour {
 
             if (readyForSpawn == true && enemiesSpawnedThisWave == 0)
             {
-                GameObject[] fourMines = GameObject.FindGameObjectsWithTag("LevelMine");
-                for (int i = 0; i < fourMines.Length; i++)
+                GameObject[] levelMines = GameObject.FindGameObjectsWithTag("LevelMine");
+                for (int i = 0; i < levelMines.Length; i++)
                 {
-                    if (fourMines[i].gameObject.name == "LevelMine(Clone)")
+                    if (levelMines[i].gameObject.name == "LevelMine(Clone)")
                     {
-                        Destroy(fourMines[i].gameObject);
+                        Destroy(levelMines[i].gameObject);
                     }
                     mineCount = 0;
                 }
@@ -2105,12 +2105,12 @@ public class SpawnEnemy : MonoBehaviour {
                     lastBumper.transform.localScale = new Vector2(smallBumperSize, smallBumperSize);
                 }
 
-                GameObject[] fourMines = GameObject.FindGameObjectsWithTag("LevelMine");
-                for (int i = 0; i < fourMines.Length; i++)
+                GameObject[] levelMines = GameObject.FindGameObjectsWithTag("LevelMine");
+                for (int i = 0; i < levelMines.Length; i++)
                 {
-                    if (fourMines[i].gameObject.name == "LevelMine(Clone)")
+                    if (levelMines[i].gameObject.name == "LevelMine(Clone)")
                     {
-                        Destroy(fourMines[i].gameObject);
+                        Destroy(levelMines[i].gameObject);
                     }
                     mineCount = 0;
                 }
@@ -2421,12 +2421,12 @@ public class SpawnEnemy : MonoBehaviour {
                 }
 
 
-                GameObject[] fourMines = GameObject.FindGameObjectsWithTag("LevelMine");
-                for (int i = 0; i < fourMines.Length; i++)
+                GameObject[] levelMines = GameObject.FindGameObjectsWithTag("LevelMine");
+                for (int i = 0; i < levelMines.Length; i++)
                 {
-                    if (fourMines[i].gameObject.name == "LevelMine(Clone)")
+                    if (levelMines[i].gameObject.name == "LevelMine(Clone)")
                     {
-                        Destroy(fourMines[i].gameObject);
+                        Destroy(levelMines[i].gameObject);
                     }
                     mineCount = 0;
                 }
@@ -2692,12 +2692,12 @@ public class SpawnEnemy : MonoBehaviour {
 
             if (readyForSpawn == true && enemiesSpawnedThisWave == 0)
             {
-                GameObject[] fourMines = GameObject.FindGameObjectsWithTag("LevelMine");
-                for (int i = 0; i < fourMines.Length; i++)
+                GameObject[] levelMines = GameObject.FindGameObjectsWithTag("LevelMine");
+                for (int i = 0; i < levelMines.Length; i++)
                 {
-                    if (fourMines[i].gameObject.name == "LevelMine(Clone)")
+                    if (levelMines[i].gameObject.name == "LevelMine(Clone)")
                     {
-                        Destroy(fourMines[i].gameObject);
+                        Destroy(levelMines[i].gameObject);
                     }
                     mineCount = 0;
                 }
@@ -2985,12 +2985,12 @@ public class SpawnEnemy : MonoBehaviour {
                     lastBumper.transform.localScale = new Vector2(smallBumperSize, smallBumperSize);
                 }
 
-                GameObject[] fourMines = GameObject.FindGameObjectsWithTag("LevelMine");
-                for (int i = 0; i < fourMines.Length; i++)
+                GameObject[] levelMines = GameObject.FindGameObjectsWithTag("LevelMine");
+                for (int i = 0; i < levelMines.Length; i++)
                 {
-                    if (fourMines[i].gameObject.name == "LevelMine(Clone)")
+                    if (levelMines[i].gameObject.name == "LevelMine(Clone)")
                     {
-                        Destroy(fourMines[i].gameObject);
+                        Destroy(levelMines[i].gameObject);
                     }
                     mineCount = 0;
                 }
@@ -3260,12 +3260,12 @@ public class SpawnEnemy : MonoBehaviour {
                     }
                 }
 
-                GameObject[] fourMines = GameObject.FindGameObjectsWithTag("LevelMine");
-                for (int i = 0; i < fourMines.Length; i++)
+                GameObject[] levelMines = GameObject.FindGameObjectsWithTag("LevelMine");
+                for (int i = 0; i < levelMines.Length; i++)
                 {
-                    if (fourMines[i].gameObject.name == "LevelMine(Clone)")
+                    if (levelMines[i].gameObject.name == "LevelMine(Clone)")
                     {
-                        Destroy(fourMines[i].gameObject);
+                        Destroy(levelMines[i].gameObject);
                     }
                     mineCount = 0;
                 }
@@ -3811,12 +3811,12 @@ public class SpawnEnemy : MonoBehaviour {
         {//**You Win**
             if (ranEndGameFunctions == false)
             {
-                GameObject[] fourMines = GameObject.FindGameObjectsWithTag("LevelMine");
-                for (int i = 0; i < fourMines.Length; i++)
+                GameObject[] levelMines = GameObject.FindGameObjectsWithTag("LevelMine");
+                for (int i = 0; i < levelMines.Length; i++)
                 {
-                    if (fourMines[i].gameObject.name == "LevelMine(Clone)")
+                    if (levelMines[i].gameObject.name == "LevelMine(Clone)")
                     {
-                        Destroy(fourMines[i].gameObject);
+                        Destroy(levelMines[i].gameObject);
                     }
                     mineCount = 0;
                 }
