@@ -7,7 +7,7 @@ using UnityEngine.UI;
 /// </summary>
 public class AwardLifeBasedOnScore : MonoBehaviour
 {
-    private int pointsSinceLastAward = 0;
+    private int lastAwardThreshold = 0;
     private int currentGoal = firstGoal;
     private int livesAwarded = 0;
 
@@ -36,11 +36,11 @@ public class AwardLifeBasedOnScore : MonoBehaviour
     // Update is called once per frame
     void Update()
     {
-        if (GetComponent<PointsManager>().totalPoints - pointsSinceLastAward >= currentGoal && GetComponent<LiveManager>().gameOver == false)
+        if (GetComponent<PointsManager>().totalPoints - lastAwardThreshold >= currentGoal && GetComponent<LiveManager>().gameOver == false)
         {
-            // This works out to pointsSinceLastAward + currentGoal. For example, 0 becomes 5000 at
+            // This works out to lastAwardThreshold + currentGoal. For example, 0 becomes 5000 at
             // 5200 points. The leftover 200 carries over to the next goal.
-            pointsSinceLastAward = (GetComponent<PointsManager>().totalPoints - (GetComponent<PointsManager>().totalPoints - currentGoal)) + pointsSinceLastAward;
+            lastAwardThreshold = (GetComponent<PointsManager>().totalPoints - (GetComponent<PointsManager>().totalPoints - currentGoal)) + lastAwardThreshold;
             livesAwarded += 1;
             // At most one life per frame, so a large jump in score is paid out over several
             // frames.
