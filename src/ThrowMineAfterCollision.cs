@@ -55,11 +55,11 @@ public class ThrowMineAfterCollision : MonoBehaviour
                 // the mine arcs and then falls.
                 yVelocity -= dropSpeed * Time.deltaTime;
 
-                Vector3 spawnPoint = transform.position;
-                spawnPoint.x += xVelocity * Time.deltaTime;
-                spawnPoint.y += yVelocity * Time.deltaTime;
+                Vector3 position = transform.position;
+                position.x += xVelocity * Time.deltaTime;
+                position.y += yVelocity * Time.deltaTime;
 
-                transform.position = spawnPoint;
+                transform.position = position;
         }
     }
 
